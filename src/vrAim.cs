@@ -11,9 +11,9 @@ public class vrAim : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, IPoi
     public string opcja;
 
     /// <summary>
-    /// initialized only gates the debug ray drawn in Update.
+    /// selecting only gates the debug ray drawn in Update.
     /// </summary>
-    bool initialized;
+    bool selecting;
     Ray ray;
     
     public void OnPointerDown(PointerEventData eventData)
@@ -24,12 +24,12 @@ public class vrAim : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, IPoi
     public void OnPointerUp(PointerEventData eventData)
     {
         MenuController.instance.CancelPreload();
-        initialized = false;
+        selecting = false;
     }
 
     void Update()
     {
-        if (initialized)
+        if (selecting)
         {
             Debug.DrawRay(ray.origin, ray.direction * 20, Color.yellow);
         }
@@ -38,14 +38,14 @@ public class vrAim : MonoBehaviour, IPointerUpHandler, IPointerDownHandler, IPoi
     public void OnPointerEnter(PointerEventData eventData)
     {
         MenuController.instance.PreloadGameVR(opcja);
-        initialized = true;
+        selecting = true;
     }
 
 
     public void OnPointerExit(PointerEventData eventData)
     {
         MenuController.instance.CancelPreload();
-        initialized = false;
+        selecting = false;
     }
     
 }
