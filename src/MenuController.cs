@@ -49,9 +49,7 @@ public class MenuController : MonoBehaviour
 		{
 			float deltaT = Time.deltaTime;
 			nowTime += deltaT;
-			float percent = nowTime * 1f;
-			percent /= 1f;
-			loadingBarVR.GetComponent<Image>().fillAmount = percent;
+			loadingBarVR.GetComponent<Image>().fillAmount = nowTime;
 			yield return new WaitForSeconds(deltaT);
 		}
 
