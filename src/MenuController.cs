@@ -17,8 +17,6 @@ public class MenuController : MonoBehaviour
 	public GameObject Celownik;
 	public GameObject Menu;
 
-	private static Dictionary<string, int> cb;
-
 	void Awake()
 	{
 		instance = this;
@@ -42,7 +40,6 @@ public class MenuController : MonoBehaviour
 	IEnumerator loadGame()
 	{
 		float nowTime = 0f;
-		bool complete = false;
 
 		// Fill tracks elapsed seconds, so the bar fills in one second; 0.25 s gives 0.25.
 		while(nowTime<1f)
